@@ -1,0 +1,59 @@
+using System;
+using System.IO;
+using System.Xml.Linq;
+using Core.Database;
+
+namespace Core
+{
+    /// <summary>
+    /// Holds the static EVE database and the program's paths.
+    /// </summary>
+    public static class CoreClass
+    {
+        public static EveDatabaseDataSet EveDataset { get; private set; }
+
+        /// <summary>
+        /// Version recorded on the data file's root element; null where it records none.
+        /// </summary>
+        public static Version DBVersion { get; private set; }
+
+        public static string DBFileName
+        {
+            get { return "EveDatabase.xml"; }
+        }
+
+        /// <summary>
+        /// Full path of the data file, beside the executable.
+        /// </summary>
+        public static string DBFileLocation
+        {
+            get { return Path.Combine(Path.GetDirectoryName(typeof(CoreClass).Assembly.Location), DBFileName); }
+        }
+
+        /// <summary>
+        /// Fills EveDataset from the data file.
+        /// </summary>
+        public static void LoadDatabase()
+        {
+            EveDatabaseDataSet ds = new EveDatabaseDataSet();
+            ds.ReadXml(DBFileLocation, System.Data.XmlReadMode.IgnoreSchema);
+            EveDataset = ds;
+
+            XAttribute version = XDocument.Load(DBFileLocation).Root.Attribute("version");
+            DBVersion = version == null ? null : new Version(version.Value);
+        }
+
+        public static class Pathing
+        {
+            /// <summary>
+            /// Backup folder under the user's application data, made when missing.
+            /// </summary>
+            public static string getBackupPath()
+            {
+                string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "EveMeep3", "Backup");
+                Directory.CreateDirectory(path);
+                return path;
+            }
+        }
+    }
+}
