@@ -133,11 +133,13 @@ namespace EveMeep3
                 // Entities without industry data are skipped.
                 if (bEntity == null || bEntity.API == null || bEntity.API.Industry == null) continue;
 
-                // A job counts when now minus its end time, both in UTC, is under one minute.
-                // Ended 30 s ago gives 0.5 and is listed; ended 90 s ago gives 1.5 and is not. So
-                // a job is reported only if a profile update arrives within a minute of its end.
+                // A job counts when now minus its end time, both in UTC, is from zero to under one
+                // minute. Ended 30 s ago gives 0.5 and is listed; ended 90 s ago gives 1.5 and is not,
+                // nor is a job still running, which gives a negative value. So a job is reported
+                // only if a profile update arrives within a minute of its end.
                 var finished = from ind in bEntity.API.Industry
-                               where (DateTime.Now.ToUniversalTime() - ind.endProductionTime).TotalMinutes < 1
+                               let sinceEnd = (DateTime.Now.ToUniversalTime() - ind.endProductionTime).TotalMinutes
+                               where sinceEnd >= 0 && sinceEnd < 1
                                select new { ind.installedItemTypeID, ind.installerID, ind.activityID };
 
                             

@@ -27,7 +27,7 @@ namespace Core
         /// </summary>
         public static string DBFileLocation
         {
-            get { return Path.Combine(Path.GetDirectoryName(typeof(CoreClass).Assembly.Location), DBFileName); }
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, DBFileName); }
         }
 
         /// <summary>

@@ -63,9 +63,9 @@ namespace EveMeep3.Pages
             this.showOwnedCheckbox.Checked = owned;
 
             // Building the tree from the dataset is costly, so later pages clone the static cache.
-            // The cache holds the full tree, so a page opened while the static owned flag is true
-            // still starts with the full tree even though the checkbox shows it checked.
-            if (cachedNodes != null && cachedNodes.Count() > 0)
+            // The cache holds the full tree only, so a page opened while the static owned flag is
+            // true builds the owned tree instead.
+            if (!owned && cachedNodes != null && cachedNodes.Count() > 0)
             {
                 browseTree.BeginUpdate();
                 browseTree.Nodes.Clear();
