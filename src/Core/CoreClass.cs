@@ -35,11 +35,12 @@ namespace Core
         /// </summary>
         public static void LoadDatabase()
         {
+            XDocument file = XDocument.Load(DBFileLocation);
             EveDatabaseDataSet ds = new EveDatabaseDataSet();
-            ds.ReadXml(DBFileLocation, System.Data.XmlReadMode.IgnoreSchema);
+            ds.ReadXml(file.CreateReader(), System.Data.XmlReadMode.IgnoreSchema);
             EveDataset = ds;
 
-            XAttribute version = XDocument.Load(DBFileLocation).Root.Attribute("version");
+            XAttribute version = file.Root.Attribute("version");
             DBVersion = version == null ? null : new Version(version.Value);
         }
 

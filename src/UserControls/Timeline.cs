@@ -145,9 +145,8 @@ namespace EveMeep3.UserControls
         /// </summary>
         public void ZoomIn(int id)
         {
-            m_startDate = GetParts()[id];
+            StartDate = GetParts()[id];
             ZoomIn();
-            Invalidate();
         }
 
         public void ZoomOut()
