@@ -15,10 +15,10 @@ namespace EveAPI.API
             Standings = new List<standingItem>();
         }
 
-        public Assets Assets { get; internal set; }
+        public Assets Assets { get; private set; }
 
-        public List<IndustryJob> Industry { get; internal set; }
+        public List<IndustryJob> Industry { get; private set; }
 
-        public List<standingItem> Standings { get; internal set; }
+        public List<standingItem> Standings { get; private set; }
     }
 }
