@@ -78,7 +78,7 @@ namespace EveMeep3
                         string req = x.Instance.RequiredFiles[r];
 
                         plugins.Add(new Component() { Name = Helper.GetFileName(req, false), FileName = Helper.GetFileName(req, true), 
-                                                      CurrentVersion = new Version(FileVersionInfo.GetVersionInfo(req).FileVersion), FilePath = Path.GetDirectoryName(req), CurrentMD5 = Helper.GetMD5HashFromFile(req) });
+                                                      CurrentVersion = new Version(FileVersionInfo.GetVersionInfo(req).FileVersion), FilePath = req, CurrentMD5 = Helper.GetMD5HashFromFile(req) });
                     }
                 }
             }

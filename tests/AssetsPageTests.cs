@@ -1,6 +1,8 @@
+using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Core;
 using EveMeep3.Pages;
 using EveMeep3.UserControls;
 using Xunit;
@@ -97,7 +99,11 @@ namespace EveMeep3.Tests
 
             ListBox history = Find<ListBox>("searchListbox");
             Assert.Equal(new object[] { "Merlin", "Rifter Blueprint" }, history.Items.Cast<object>());
-            history.SelectedIndex = 0;
+            // An unpublished type of the same name is not the one that the history names.
+            DataTable types = CoreClass.EveDataset.Tables["invTypes"];
+            DataRow unpublished = types.Rows.Add((short)30000, "Merlin", (byte)0);
+            try { history.SelectedIndex = 0; }
+            finally { types.Rows.Remove(unpublished); }
             Assert.StartsWith("ItemPage: Merlin", OpenPage());
         }
 
@@ -105,14 +111,15 @@ namespace EveMeep3.Tests
         public void LocationListsTheItemsAtAStation()
         {
             ListView locations = Find<ListView>("locationListView");
-            Assert.Equal(new[] { "Amarr VIII (Oris) - Emperor Family Academy", "Jita IV - Moon 4 - Caldari Navy Assembly Plant", "Rens VI - Moon 8 - Brutor Tribe Treasury" },
-                         locations.Items.Cast<ListViewItem>().Select(w => w.Text).OrderBy(w => w));
+            Assert.Equal(new[] { "Alice Pilot: Jita IV - Moon 4 - Caldari Navy Assembly Plant", "Alice Pilot: Rens VI - Moon 8 - Brutor Tribe Treasury",
+                                 "Bob Miner: Amarr VIII (Oris) - Emperor Family Academy", "Bob Miner: Jita IV - Moon 4 - Caldari Navy Assembly Plant" },
+                         locations.Items.Cast<ListViewItem>().Select(w => w.Group.Header + ": " + w.Text).OrderBy(w => w));
 
             locations.Items["60003760"].Selected = true;
             Control page = Find<PageContentPanel>("contentPanel").Controls["item"];
             ListView items = (ListView)page.Controls["itemListView"];
             Assert.Equal("Jita IV - Moon 4 - Caldari Navy Assembly Plant", page.Controls["locationLabel"].Text);
-            Assert.Equal(new[] { "Rifter", "Small Secure Container" }, items.Items.Cast<ListViewItem>().Select(w => w.Text));
+            Assert.Equal(new[] { "Republic Fleet Firetail", "Small Secure Container" }, items.Items.Cast<ListViewItem>().Select(w => w.Text));
 
             locations.Items["60004588"].Selected = true;
             Assert.Same(page, Find<PageContentPanel>("contentPanel").Controls["item"]);
@@ -155,6 +162,7 @@ namespace EveMeep3.Tests
                     Assert.Equal(new[] { "Manufacture & Research", "Ships" }, Names(tree.Nodes));
                     Assert.Equal(new[] { "Tritanium", "Mexallon" }, Names(tree.Nodes[0].Nodes[0].Nodes[0].Nodes).OrderByDescending(w => w));
                     Assert.Equal(new[] { "Merlin" }, Names(tree.Nodes[1].Nodes[0].Nodes[0].Nodes));
+                    Assert.Equal(new[] { "Republic Fleet Firetail" }, Names(tree.Nodes[1].Nodes[0].Nodes[1].Nodes));
                 }
             }
             finally { owned.Checked = false; }

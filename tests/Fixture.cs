@@ -40,9 +40,9 @@ namespace EveMeep3.Tests
 
             Write(UserID.ToString(), "Characters", Rowset("characters", "<row name=\"Alice Pilot\" characterID=\"90000001\" /><row name=\"Bob Miner\" characterID=\"90000002\" />"));
             Write(UserID + "/" + Alice, "AssetList", Rowset("assets",
-                "<row itemID=\"1\" locationID=\"60003760\" typeID=\"587\" /><row itemID=\"2\" locationID=\"60003760\" typeID=\"3467\">" +
+                "<row itemID=\"1\" locationID=\"60003760\" typeID=\"17812\" /><row itemID=\"2\" locationID=\"60003760\" typeID=\"3467\">" +
                 Rowset("contents", "<row itemID=\"3\" typeID=\"34\" />") + "</row><row itemID=\"4\" locationID=\"60004588\" typeID=\"603\" />"));
-            Write(UserID + "/" + Bob, "AssetList", Rowset("assets", "<row itemID=\"10\" locationID=\"60008494\" typeID=\"36\" />"));
+            Write(UserID + "/" + Bob, "AssetList", Rowset("assets", "<row itemID=\"10\" locationID=\"60008494\" typeID=\"36\" /><row itemID=\"11\" locationID=\"60003760\" typeID=\"36\" />"));
             Write(UserID + "/" + Alice, "Standings", "<standingsTo>" + Rowset("characters", "<row toID=\"5\" toName=\"Some Pilot\" standing=\"-2\" />") +
                 "</standingsTo><standingsFrom>" + Rowset("NPCCorporations", "<row fromID=\"6\" fromName=\"Caldari Navy\" standing=\"5.5\" />") + "</standingsFrom>");
             Write(UserID + "/" + Bob, "Standings", "<standingsFrom>" + Rowset("NPCCorporations", "<row fromID=\"7\" fromName=\"Brutor Tribe\" standing=\"3\" />") + "</standingsFrom>");

@@ -51,11 +51,13 @@ namespace EveMeep3.Tests
             {
                 string file = UpdateServices.SaveComponentFile();
                 Assert.Equal("\"" + Path.Combine(CoreClass.Pathing.getBackupPath(), "Components.xml") + "\"", file);
-                string[] lines = XDocument.Load(file.Trim('"')).Root.Elements()
+                XElement[] components = XDocument.Load(file.Trim('"')).Root.Elements().ToArray();
+                string[] lines = components
                     .Select(c => string.Join(" ", new[] { "ComponentType", "Name", "FileName", "CurrentVersion", "CurrentMD5" }.Select(w => (string)c.Element(w)))).ToArray();
 
                 Assert.Equal("PLUGIN Test Plugin TestPlugin.dll 1.2.3.4 " + MD5Of(Path.Combine(plugins, "TestPlugin.dll")), lines[0]);
                 Assert.StartsWith("PLUGIN Required Required.dll 2.9.3", lines[1]);
+                Assert.Equal(Path.Combine(plugins, "Required.dll"), (string)components[1].Element("FilePath"));
                 Assert.Contains(lines, w => w.StartsWith("LIB EveMeep3 EveMeep3.exe "));
                 Assert.Equal("DB EveDatabase EveDatabase.xml 1.0.0.0 " + MD5Of(CoreClass.DBFileLocation), lines.Last());
             }

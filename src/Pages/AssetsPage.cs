@@ -216,15 +216,17 @@ namespace EveMeep3.Pages
                 return GetGroupedItemList(false);
 
             // Items without a market group take the group of their parent type when their meta
-            // group is above 2, so variants sit next to the item they derive from. A parent that
-            // is itself ungrouped or absent leaves the variant out of the tree.
+            // group is above 2, so variants sit next to the item they derive from, whether or not
+            // the parent is owned. A parent that is itself ungrouped or absent leaves the variant
+            // out of the tree.
             for (int i = 0; i < noGroup.Count; i++)
             {
                 invMetaTypesRow metaRow = CoreClass.EveDataset.invMetaTypes.FindBytypeID(noGroup[i]);
                 if (metaRow == null) continue;
+                invTypesRow parentRow = CoreClass.EveDataset.invTypes.FindBytypeID(metaRow.parentTypeID);
                 if (metaRow.metaGroupID > 2)
-                    if (items.ContainsKey(metaRow.parentTypeID))
-                        items[noGroup[i]] = items[metaRow.parentTypeID];
+                    if (parentRow != null && !parentRow.IsmarketGroupIDNull())
+                        items[noGroup[i]] = parentRow.marketGroupID;
             }
 
             // Inverts typeID -> marketGroupID into marketGroupID -> list of typeIDs. Example: {34:
@@ -261,7 +263,9 @@ namespace EveMeep3.Pages
         {
             if (Common.Profile == null) return;
 
-            Dictionary<int, int> locs = new Dictionary<int, int>();
+            // Pairs of location and entity, so a location that several entities use is listed
+            // under each of them.
+            List<KeyValuePair<int, int>> locs = new List<KeyValuePair<int, int>>();
 
             foreach (BaseEntity be in Common.Profile.EntityList)
             {
@@ -273,7 +277,7 @@ namespace EveMeep3.Pages
                            where be.API.Assets.FindByitemID(a.locationID) == null
                            select new { Location = a.locationID, Entity = be.ID }).Distinct();
                 for (int i = 0; i < val.Count(); i++)
-                    locs[val.ElementAt(i).Location] = val.ElementAt(i).Entity;
+                    locs.Add(new KeyValuePair<int, int>(val.ElementAt(i).Location, val.ElementAt(i).Entity));
             }
 
             foreach (KeyValuePair<int, int> item in locs)
@@ -412,10 +416,10 @@ namespace EveMeep3.Pages
                 // Every selection is added to the history list, including repeats.
                 searchListbox.Items.Add(searchCombo.Text);
 
-                // Only top-level nodes are searched, so this matches only if a root group's key
-                // equals the typeID.
-                if (browseTree.Nodes.ContainsKey(searchCombo.SelectedValue.ToString()))
-                    browseTree.Nodes[searchCombo.SelectedValue.ToString()].Expand();
+                // The type's leaf is found at any depth, not a group of the same ID, and its groups
+                // are expanded to show it.
+                TreeNode leaf = browseTree.Nodes.Find(searchCombo.SelectedValue.ToString(), true).FirstOrDefault(w => w.Nodes.Count == 0);
+                if (leaf != null) leaf.EnsureVisible();
             }
         }
 
@@ -479,9 +483,9 @@ namespace EveMeep3.Pages
             if (searchListbox.SelectedItem == null) return;
 
             string item = searchListbox.SelectedItem.ToString();
-            // Single throws when no type or more than one type has that name, so the null check
-            // below never catches a missing name.
-            var row = CoreClass.EveDataset.invTypes.Single(w => w.typeName == item);
+            // The history holds names of published types, which are unique; an unpublished type of
+            // the same name is passed over, and a name not found opens nothing.
+            var row = CoreClass.EveDataset.invTypes.SingleOrDefault(w => w.published == 1 && w.typeName == item);
 
             if (row != null)
                 DisplayItemPage(row.typeID);
