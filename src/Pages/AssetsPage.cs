@@ -223,10 +223,12 @@ namespace EveMeep3.Pages
             {
                 invMetaTypesRow metaRow = CoreClass.EveDataset.invMetaTypes.FindBytypeID(noGroup[i]);
                 if (metaRow == null) continue;
-                invTypesRow parentRow = CoreClass.EveDataset.invTypes.FindBytypeID(metaRow.parentTypeID);
                 if (metaRow.metaGroupID > 2)
+                {
+                    invTypesRow parentRow = CoreClass.EveDataset.invTypes.FindBytypeID(metaRow.parentTypeID);
                     if (parentRow != null && !parentRow.IsmarketGroupIDNull())
                         items[noGroup[i]] = parentRow.marketGroupID;
+                }
             }
 
             // Inverts typeID -> marketGroupID into marketGroupID -> list of typeIDs. Example: {34:
