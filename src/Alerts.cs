@@ -125,7 +125,6 @@ namespace EveMeep3
 
             int count = 0;
             StringBuilder tipText = new StringBuilder();
-            StringBuilder itemText = new StringBuilder();
             tipText.AppendLine("The following jobs have finished:");
 
             foreach (BaseEntity bEntity in prof.EntityList)
@@ -143,14 +142,14 @@ namespace EveMeep3
                                select new { ind.installedItemTypeID, ind.installerID, ind.activityID };
 
                             
-                            foreach (var tup in finished)
+                            foreach (var job in finished)
                             {
                                 // A fresh builder per job keeps one job's text out of the next
                                 // line.
-                                itemText = new StringBuilder();
+                                StringBuilder itemText = new StringBuilder();
 
                                 //activity type, state typeid and name
-                                switch (tup.activityID)
+                                switch (job.activityID)
                                 {
                                     // Activity IDs not listed here add no prefix.
                                     case 1:
@@ -172,14 +171,14 @@ namespace EveMeep3
 
                                 // A type ID not found in invTypes falls back to the raw number
                                 // below.
-                                EveDatabaseDataSet.invTypesRow product = CoreClass.EveDataset.invTypes.FindBytypeID((short)tup.installedItemTypeID);
+                                EveDatabaseDataSet.invTypesRow product = CoreClass.EveDataset.invTypes.FindBytypeID((short)job.installedItemTypeID);
 
                                 if (product != null) itemText.Append(product.typeName);
-                                else itemText.Append(tup.installedItemTypeID.ToString());
+                                else itemText.Append(job.installedItemTypeID.ToString());
 
                                 //character or corp 
-                                if (bEntity.ID == tup.installerID) itemText.Append(" : " + bEntity.Name);
-                                else itemText.Append(" : " + Blueprints.FindNameOfInstaller(prof, tup.installerID));
+                                if (bEntity.ID == job.installerID) itemText.Append(" : " + bEntity.Name);
+                                else itemText.Append(" : " + Blueprints.FindNameOfInstaller(prof, job.installerID));
 
                                 tipText.AppendLine(itemText.ToString());
                                 count++;
