@@ -115,12 +115,12 @@ namespace EveMeep3.Pages
             browseTree.Nodes.Clear();
 
             TreeNode tNode;
-            foreach (invMarketGroupsRow tgroup in topGroups)
+            foreach (invMarketGroupsRow topGroup in topGroups)
             {
-                tNode = browseTree.Nodes.Add(tgroup.marketGroupID.ToString(), tgroup.marketGroupName);
+                tNode = browseTree.Nodes.Add(topGroup.marketGroupID.ToString(), topGroup.marketGroupName);
                 // LoadChildrenGroup may already have removed the node; the removal here only
                 // matters in owned mode.
-                if (!LoadChildrenGroup(tgroup.marketGroupID, tNode, marketGroups, itemGroups) && owned)
+                if (!LoadChildrenGroup(topGroup.marketGroupID, tNode, marketGroups, itemGroups) && owned)
                     tNode.Remove();
             }
 
@@ -151,12 +151,12 @@ namespace EveMeep3.Pages
             if (groups.ContainsKey(marketGroupID))
             {
                 TreeNode tNode;
-                foreach (invMarketGroupsRow grow in groups[marketGroupID])
+                foreach (invMarketGroupsRow childGroup in groups[marketGroupID])
                 {
-                    tNode = parent.Nodes.Add(grow.marketGroupID.ToString(), grow.marketGroupName);
+                    tNode = parent.Nodes.Add(childGroup.marketGroupID.ToString(), childGroup.marketGroupName);
                     // Every child is still loaded even after one has items; ret only records
                     // whether at least one child kept content.
-                    if (LoadChildrenGroup(grow.marketGroupID, tNode, groups, items) && !ret)
+                    if (LoadChildrenGroup(childGroup.marketGroupID, tNode, groups, items) && !ret)
                         ret = true;
                 }
             }
@@ -194,17 +194,17 @@ namespace EveMeep3.Pages
                 }
             else if (Common.Profile != null)
             {
-                List<int> dists = new List<int>();
+                List<int> ownedTypeIDs = new List<int>();
                 foreach (BaseEntity be in Common.Profile.EntityList)
-                    dists.AddRange(be.API.Assets.Select(w => w.typeID).ToList());
+                    ownedTypeIDs.AddRange(be.API.Assets.Select(w => w.typeID));
 
-                dists = dists.Distinct().ToList();
+                ownedTypeIDs = ownedTypeIDs.Distinct().ToList();
 
-                for (int i = 0; i < dists.Count; i++)
+                for (int i = 0; i < ownedTypeIDs.Count; i++)
                 {
                     // Owned type IDs are ints but the table key is short, so each ID is narrowed;
                     // a row that cannot be found is skipped rather than failing the whole list.
-                    invTypesRow irow = CoreClass.EveDataset.invTypes.FindBytypeID((short)dists[i]);
+                    invTypesRow irow = CoreClass.EveDataset.invTypes.FindBytypeID((short)ownedTypeIDs[i]);
                     if (irow == null) continue;
                     if (!irow.IsmarketGroupIDNull())
                         items[irow.typeID] = irow.marketGroupID;
@@ -275,11 +275,11 @@ namespace EveMeep3.Pages
                 locationListView.Groups.Add(lvGroup);
                 // A location is a container when it is itself one of this entity's asset items;
                 // those are excluded, so only outermost places are listed.
-                var val = (from a in be.API.Assets
-                           where be.API.Assets.FindByitemID(a.locationID) == null
-                           select new { Location = a.locationID, Entity = be.ID }).Distinct();
-                for (int i = 0; i < val.Count(); i++)
-                    locs.Add(new KeyValuePair<int, int>(val.ElementAt(i).Location, val.ElementAt(i).Entity));
+                var entityLocations = (from a in be.API.Assets
+                                       where be.API.Assets.FindByitemID(a.locationID) == null
+                                       select new { Location = a.locationID, Entity = be.ID }).Distinct();
+                for (int i = 0; i < entityLocations.Count(); i++)
+                    locs.Add(new KeyValuePair<int, int>(entityLocations.ElementAt(i).Location, entityLocations.ElementAt(i).Entity));
             }
 
             foreach (KeyValuePair<int, int> item in locs)
@@ -361,11 +361,11 @@ namespace EveMeep3.Pages
 
             // A type that has a blueprint row gets the BlueprintPage; any other type gets the
             // ItemPage.
-            invBlueprintTypesRow irow = CoreClass.EveDataset.invBlueprintTypes.FindByblueprintTypeID(id);
+            invBlueprintTypesRow blueprintRow = CoreClass.EveDataset.invBlueprintTypes.FindByblueprintTypeID(id);
 
             if (contentPanel.Controls.ContainsKey("item") && contentPanel.Controls["item"] is IPageInterface) // If exists based on name
             {
-                if (irow == null)
+                if (blueprintRow == null)
                 {
                     if (contentPanel.Controls["item"].GetType() == typeof(ItemPage))
                     {
@@ -394,7 +394,7 @@ namespace EveMeep3.Pages
             }
             else
             {
-                if (irow == null)
+                if (blueprintRow == null)
                 {
                     ItemPage item = new ItemPage(id);
                     item.Name = "item";
@@ -402,9 +402,9 @@ namespace EveMeep3.Pages
                 }
                 else
                 {
-                    BlueprintPage IBPpage = new BlueprintPage(id);
-                    IBPpage.Name = "item";
-                    contentPanel.SwitchPage(IBPpage);
+                    BlueprintPage blueprintPage = new BlueprintPage(id);
+                    blueprintPage.Name = "item";
+                    contentPanel.SwitchPage(blueprintPage);
                 }
             }
         }
