@@ -278,8 +278,8 @@ namespace EveMeep3.Pages
                 var entityLocations = (from a in be.API.Assets
                                        where be.API.Assets.FindByitemID(a.locationID) == null
                                        select new { Location = a.locationID, Entity = be.ID }).Distinct();
-                for (int i = 0; i < entityLocations.Count(); i++)
-                    locs.Add(new KeyValuePair<int, int>(entityLocations.ElementAt(i).Location, entityLocations.ElementAt(i).Entity));
+                foreach (var location in entityLocations)
+                    locs.Add(new KeyValuePair<int, int>(location.Location, location.Entity));
             }
 
             foreach (KeyValuePair<int, int> item in locs)
